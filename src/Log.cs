@@ -39,7 +39,7 @@ namespace Mail
 				System.IO.StreamWriter sw = new System.IO.StreamWriter(Log.LOGFILE, false);
 				// Lines read level, colon, local time in the current culture's format, space, msg.
 				// Closing after each line leaves nothing buffered between calls.
-				sw.WriteLine(level + ":" + System.DateTime.Now.ToString() + " " + msg);
+				sw.WriteLine(level + ":" + DateTime.Now.ToString() + " " + msg);
 				sw.Close();
 				sw.Dispose();			
 			}
@@ -47,7 +47,7 @@ namespace Mail
 			{
 				//Print new file for backup
 				System.IO.StreamWriter sw = new System.IO.StreamWriter(Log.LOGFILEBK, false);
-				sw.WriteLine(level + ":" + System.DateTime.Now.ToString() + " " + msg);
+				sw.WriteLine(level + ":" + DateTime.Now.ToString() + " " + msg);
 				sw.Close();
 				sw.Dispose();
 			}
@@ -55,7 +55,7 @@ namespace Mail
 			{
 				//Append to main log
 				System.IO.StreamWriter sw = new System.IO.StreamWriter(Log.LOGFILE, true);
-				sw.WriteLine(level + ":" + System.DateTime.Now.ToString() + " " + msg);
+				sw.WriteLine(level + ":" + DateTime.Now.ToString() + " " + msg);
 				sw.Close();
 				sw.Dispose();
 			}
@@ -63,7 +63,7 @@ namespace Mail
 			{
 				//Append to backup log
 				System.IO.StreamWriter sw = new System.IO.StreamWriter(Log.LOGFILEBK, true);
-				sw.WriteLine(level + ":" + System.DateTime.Now.ToString() + " " + msg);
+				sw.WriteLine(level + ":" + DateTime.Now.ToString() + " " + msg);
 				sw.Close();
 				sw.Dispose();
 			}
